@@ -44,6 +44,18 @@ public sealed partial class AdjustmentDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void SetFirstValue(int value) { tbSourceWidth.Text = value.ToString(); }
+    public int GetFirstValue() { return int.Parse(tbSourceWidth.Text); }
+    public void SetSecondValue(int value) { tbSourceHeight.Text = value.ToString(); }
+    public int GetSecondValue() { return int.Parse(tbSourceHeight.Text); }
+    public int GetThirdValue() { return int.Parse(tbDirection.Text); }
+    public int GetFourthValue() { return int.Parse(cbColorFilling1R.Text); }
+    public int GetFifthValue() { return int.Parse(cbColorFilling1G.Text); }
+    public int GetSixthValue() { return int.Parse(cbColorFilling1B.Text); }
+    /// <summary>The second colour as one RGB number; it has no red box, so its red is 0.</summary>
+    public int GetSeventhValue() { return int.Parse(cbColor2G.Text) << 8 | int.Parse(cbColor2B.Text); }
+    public bool GetChoice() { return chbTransparent.Checked; }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

@@ -33,6 +33,13 @@ public sealed partial class ColorValuesDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void echR(int value) { tbWidth.Text = value.ToString(); }
+    public int echR() { return int.Parse(tbWidth.Text); }
+    public void echG(int value) { tbStart.Text = value.ToString(); }
+    public int echG() { return int.Parse(tbStart.Text); }
+    public void echB(int value) { tbEnd.Text = value.ToString(); }
+    public int echB() { return int.Parse(tbEnd.Text); }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

@@ -34,6 +34,15 @@ public sealed partial class CropDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void vtbRegionSourceX(int value) { tbRegionSourceX.Text = value.ToString(); }
+    public int vtbRegionSourceX() { return int.Parse(tbRegionSourceX.Text); }
+    public void vtbRegionSourceY(int value) { tbRegionSourceY.Text = value.ToString(); }
+    public int vtbRegionSourceY() { return int.Parse(tbRegionSourceY.Text); }
+    public void vtbRegionWidth(int value) { tbRegionWidth.Text = value.ToString(); }
+    public int vtbRegionWidth() { return int.Parse(tbRegionWidth.Text); }
+    public void vtbRegionHeight(int value) { tbRegionHeight.Text = value.ToString(); }
+    public int vtbRegionHeight() { return int.Parse(tbRegionHeight.Text); }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

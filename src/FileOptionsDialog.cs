@@ -39,6 +39,20 @@ public sealed partial class FileOptionsDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void vtbWidth(int value) { tbWidth.Text = value.ToString(); }
+    public int vtbWidth() { return int.Parse(tbWidth.Text); }
+    public void vtbDepth(int value) { tbDepth.Text = value.ToString(); }
+    public int vtbDepth() { return int.Parse(tbDepth.Text); }
+    public string vtbFileName() { return textBox1.Text; }
+
+    private void btFileFinder_Click(object sender, System.EventArgs e)
+    {
+        if (DialogResult.OK == openFileDialog1.ShowDialog())
+        {
+            textBox1.Text = openFileDialog1.FileName;
+        }
+    }
+
 	/// <summary>
 	/// Clean up any resources being used.
 	/// </summary>

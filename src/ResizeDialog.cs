@@ -27,6 +27,11 @@ public sealed partial class ResizeDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void vtbWidth(int value) { tbSourceWidth.Text = value.ToString(); }
+    public int vtbWidth() { return int.Parse(tbSourceWidth.Text); }
+    public void vtbHeight(int value) { tbSourceHeight.Text = value.ToString(); }
+    public int vtbHeight() { return int.Parse(tbSourceHeight.Text); }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

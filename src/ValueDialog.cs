@@ -29,6 +29,9 @@ public sealed partial class ValueDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
+    public void evbDistance(int value) { tbMaxiColors.Text = value.ToString(); }
+    public int evbDistance() { return int.Parse(tbMaxiColors.Text); }
+
 	/// <summary>
 	/// Clean up any resources being used.
 	/// </summary>
