@@ -169,6 +169,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         // Backs up first, so the next reload can come back from the original view.
         cVars.vbBackup();
         cVars.vbOriginal();
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
         Invalidate();
     }
     private void mmImageInfo_Click(object sender, System.EventArgs e)
@@ -471,7 +472,8 @@ public sealed class MainForm : System.Windows.Forms.Form
                     cVars.vbRestore();
                 }
 
-            // Repaints after either branch. The scroll extent is not updated after a crop.
+            // Repaints after either branch, with the scroll extent of the kept or restored picture.
+            this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
             Invalidate();
             this.Cursor = Cursors.Default;
         }
