@@ -27,7 +27,7 @@ partial class AdjustmentDialog
         this.label4.Location = new System.Drawing.Point(12, 42);
         this.label4.Text = "Height";
         this.label5.Location = new System.Drawing.Point(12, 72);
-        this.label5.Text = "Direction (degrees)";
+        this.label5.Text = "Direction";
         this.tbSourceWidth.Location = new System.Drawing.Point(120, 10);
         this.tbSourceHeight.Location = new System.Drawing.Point(120, 40);
         this.tbDirection.Location = new System.Drawing.Point(120, 70);
