@@ -131,9 +131,20 @@ public sealed class MainForm : System.Windows.Forms.Form
         memorystream.Close();
 
         WebServiceSociality ws = new WebServiceSociality();
-        // Sends the encoded bytes to the web service, which returns a path relative to the
-        // configured prefix.
-        String sUri = ws.SaveImage2(byteArray);
+        String sUri;
+        try
+        {
+            // Sends the encoded bytes to the web service, which returns a path relative to the
+            // configured prefix.
+            sUri = ws.SaveImage2(byteArray);
+        }
+        catch (Exception ex)
+        {
+            // A failed upload is reported, with the cursor back to normal.
+            this.Cursor = Cursors.Default;
+            MessageBox.Show(ex.Message);
+            return;
+        }
         String sPrefix = EmbeddedTextLoader.GetString(245492123);
         String sPathName = sPrefix + sUri;
         Uri baseUri;
@@ -148,7 +159,6 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             System.Diagnostics.Process.Start(targetUri.AbsoluteUri);
         }
-        // Not reached if the upload throws, so the wait cursor would stay.
         this.Cursor = Cursors.Default;
     }
 

@@ -40,7 +40,7 @@ public class MenuJobTests
     }
 
     [Fact]
-    public void Save_uploads_a_jpeg_of_the_picture()
+    public void Save_uploads_a_jpeg_of_the_picture_and_reports_a_failed_upload()
     {
         MainForm form = Open(8, 6, Color.Blue);
         string[] before = Directory.Exists("uploads") ? Directory.GetFiles("uploads") : new string[0];
@@ -50,6 +50,19 @@ public class MenuJobTests
             Assert.Equal(new Size(8, 6), saved.Size);
             Assert.True(saved.GetPixel(4, 3).B > 200 && saved.GetPixel(4, 3).R < 50);
         }
+
+        // A file named uploads makes the upload throw; its message box is closed as it shows.
+        string cwd = Directory.GetCurrentDirectory(), dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        File.WriteAllText(Path.Combine(dir, "uploads"), "");
+        using (Timer dismiss = new Timer { Interval = 50 })
+        {
+            dismiss.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            dismiss.Start();
+            Directory.SetCurrentDirectory(dir);
+            try { Click(form, "mmSave"); }
+            finally { Directory.SetCurrentDirectory(cwd); }
+        }
+        Assert.Equal(Cursors.Default, form.Cursor);
     }
 
     [Fact]
