@@ -316,6 +316,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             this.Cursor = Cursors.Default;
         }
+        x.Dispose();
     }
 
     private void mmEdgeDetector_Click(object sender, System.EventArgs e)
@@ -333,7 +334,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             this.Cursor = Cursors.Default;
         }
-
+        x.Dispose();
     }
 
     private void mmGammaCorrection_Click(object sender, System.EventArgs e)
@@ -351,6 +352,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             this.Cursor = Cursors.Default;
         }
+        x.Dispose();
     }
 
     private void mmSoftSharpen_Click(object sender, System.EventArgs e)
@@ -396,6 +398,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             this.Cursor = Cursors.Default;
             
         }
+        x.Dispose();
     }
 
     private void mmRotateFlipY90_Click(object sender, System.EventArgs e)
@@ -487,6 +490,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             Invalidate();
             this.Cursor = Cursors.Default;
         }
+        x.Dispose();
     }
 
     private void mmSetColors_Click(object sender, System.EventArgs e)
@@ -505,6 +509,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             Invalidate();
         }
+        x.Dispose();
     }
 
     private void mmFilter_Click(object sender, System.EventArgs e)
@@ -520,7 +525,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             cVars.vbImportFilter(x.vtbFileName(), x.vtbWidth(), x.vtbDepth());
             Invalidate();
         }
-
+        x.Dispose();
     }
 
     private void mmOther_Click(object sender, System.EventArgs e)
@@ -537,6 +542,7 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             Invalidate();
         }
+        x.Dispose();
     }
 
     protected override void Dispose( bool disposing )
