@@ -86,13 +86,12 @@ public sealed class MainForm : System.Windows.Forms.Form
     }
 
 
-	private void Form1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+	private void MainForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 	{
-		Graphics formGraphics = e.Graphics;
 		// The destination rectangle scales the bitmap by Zoom and shifts it by AutoScrollPosition,
 		// which is zero or negative while scrolled. Example: a 400x300 image at Zoom 1.5 is drawn
 		// at 600x450.
-		formGraphics.DrawImage((Image)cVars.BWG, 
+		e.Graphics.DrawImage(cVars.BWG, 
                 new Rectangle(this.AutoScrollPosition.X, this.AutoScrollPosition.Y, 
                                                         Convert.ToInt32(cVars.BWG.Width * Zoom), 
                                                         Convert.ToInt32(cVars.BWG.Height * Zoom)));
@@ -120,11 +119,10 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;
         // Save the image to a memory stream.
-        Bitmap img_tmp = cVars.BWG; 
         MemoryStream memorystream = new MemoryStream();
         // Saving always encodes as JPEG, whatever format was opened, so transparency is not kept
         // in the upload.
-        img_tmp.Save(memorystream, System.Drawing.Imaging.ImageFormat.Jpeg);
+        cVars.BWG.Save(memorystream, System.Drawing.Imaging.ImageFormat.Jpeg);
         // Get the memory stream byte array.
         Byte[] byteArray = memorystream.ToArray();
         // Close the memory stream.
@@ -834,7 +832,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.Menu = this.mainMenu1;
         this.Name = EmbeddedTextLoader.GetString(245492223);
         this.Text = EmbeddedTextLoader.GetString(245491542);
-        this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form1_Paint);
+        this.Paint += new System.Windows.Forms.PaintEventHandler(this.MainForm_Paint);
         this.ResumeLayout(false);
     }
 }
