@@ -16,7 +16,7 @@ public class ImageDocument
     private Bitmap backup;
     private Bitmap original = new Bitmap(1, 1);
 
-    public Bitmap BWG
+    public Bitmap Picture
     {
         get { return current; }
         set { current = value; original = Copy(value); }

@@ -16,7 +16,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// handlers, to values from 0.5 to 5.
     /// </summary>
     private double Zoom = 1;
-    private ImageDocument cVars = new ImageDocument();
+    private ImageDocument document = new ImageDocument();
     private System.Windows.Forms.MenuItem curZoom;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.MainMenu mainMenu1;
@@ -91,10 +91,10 @@ public sealed class MainForm : System.Windows.Forms.Form
 		// The destination rectangle scales the bitmap by Zoom and shifts it by AutoScrollPosition,
 		// which is zero or negative while scrolled. Example: a 400x300 image at Zoom 1.5 is drawn
 		// at 600x450.
-		e.Graphics.DrawImage(cVars.BWG, 
+		e.Graphics.DrawImage(document.Picture, 
                 new Rectangle(this.AutoScrollPosition.X, this.AutoScrollPosition.Y, 
-                                                        Convert.ToInt32(cVars.BWG.Width * Zoom), 
-                                                        Convert.ToInt32(cVars.BWG.Height * Zoom)));
+                                                        Convert.ToInt32(document.Picture.Width * Zoom), 
+                                                        Convert.ToInt32(document.Picture.Height * Zoom)));
 	}
 
     private void OpenFile(object sender, System.EventArgs e)
@@ -103,14 +103,14 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             // The cast assumes the file decodes to a raster image. Image.FromFile keeps the file
             // locked while the bitmap is alive.
-            cVars.BWG = (Bitmap)Image.FromFile(openFileDialog1.FileName);
+            document.Picture = (Bitmap)Image.FromFile(openFileDialog1.FileName);
             AutoScroll = true;
             // The scroll area must equal the zoomed size, or the scrollbars would not reach the
             // image edges. Every handler that changes size or Zoom repeats this.
-            AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+            AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
             Invalidate();
 
-            // Image info stays disabled until a picture is loaded, since PreviewForm reads cVars.
+            // Image info stays disabled until a picture is loaded, since PreviewForm reads the document.
             mmImageInfo.Enabled = true;
         }
     }
@@ -122,7 +122,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         MemoryStream memorystream = new MemoryStream();
         // Saving always encodes as JPEG, whatever format was opened, so transparency is not kept
         // in the upload.
-        cVars.BWG.Save(memorystream, System.Drawing.Imaging.ImageFormat.Jpeg);
+        document.Picture.Save(memorystream, System.Drawing.Imaging.ImageFormat.Jpeg);
         // Get the memory stream byte array.
         Byte[] byteArray = memorystream.ToArray();
         // Close the memory stream.
@@ -168,21 +168,21 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // Swaps back the last backup, which may have a different size. That is why the scroll
         // extent is recomputed.
-        cVars.vbUndo();
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        document.vbUndo();
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmOriginalSize_Click(object sender, System.EventArgs e)
     {
         // Backs up first, so the next reload can come back from the original view.
-        cVars.vbBackup();
-        cVars.vbOriginal();
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        document.vbBackup();
+        document.vbOriginal();
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmImageInfo_Click(object sender, System.EventArgs e)
     {
-        PreviewForm x = new PreviewForm(cVars);
+        PreviewForm x = new PreviewForm(document);
 
         x.Show();
     }
@@ -196,7 +196,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoom50.Checked = true;
         curZoom = this.mmZoom50;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoom100_Click(object sender, System.EventArgs e)
@@ -206,7 +206,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoom100.Checked = true;
         curZoom = this.mmZoom100;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoomin150_Click(object sender, System.EventArgs e)
@@ -216,7 +216,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoomin150.Checked = true;
         curZoom = this.mmZoomin150;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoomin200_Click(object sender, System.EventArgs e)
@@ -226,7 +226,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoomin200.Checked = true;
         curZoom = this.mmZoomin200;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoomin300_Click(object sender, System.EventArgs e)
@@ -236,7 +236,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoomin300.Checked = true;
         curZoom = this.mmZoomin300;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoomin400_Click(object sender, System.EventArgs e)
@@ -246,7 +246,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoomin400.Checked = true;
         curZoom = this.mmZoomin400;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
     private void mmZoomin500_Click(object sender, System.EventArgs e)
@@ -256,7 +256,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmZoomin500.Checked = true;
         curZoom = this.mmZoomin500;
 
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
@@ -265,8 +265,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.Cursor = Cursors.WaitCursor;
 
         // Each edit calls vbBackup before changing the image, so reload undoes exactly one step.
-        cVars.vbBackup();
-        cVars.vbAdjust(ImageDocument.vbAdjust_kind.Brightness);
+        document.vbBackup();
+        document.vbAdjust(ImageDocument.vbAdjust_kind.Brightness);
 
         Invalidate();
 
@@ -276,8 +276,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;
 
-        cVars.vbBackup();
-        cVars.vbAdjust(ImageDocument.vbAdjust_kind.Contrast);
+        document.vbBackup();
+        document.vbAdjust(ImageDocument.vbAdjust_kind.Contrast);
 
         Invalidate();
 
@@ -287,8 +287,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;
 
-        cVars.vbBackup();
-        cVars.vbAdjust(ImageDocument.vbAdjust_kind.Gamma);
+        document.vbBackup();
+        document.vbAdjust(ImageDocument.vbAdjust_kind.Gamma);
 
         Invalidate();
 
@@ -306,10 +306,10 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             this.Cursor = Cursors.WaitCursor;
 
-            cVars.vbBackup();
+            document.vbBackup();
             // Arguments go in R, G, B order, while the dialog was seeded B, G, R. The order makes
             // no difference because all three are zero.
-            cVars.vbConvolution(x.echR(), x.echG(), x.echB());
+            document.vbConvolution(x.echR(), x.echG(), x.echB());
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -326,8 +326,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             this.Cursor = Cursors.WaitCursor;
 
-            cVars.vbBackup();
-            cVars.vbEdgeDetector(x.evbDistance());
+            document.vbBackup();
+            document.vbEdgeDetector(x.evbDistance());
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -344,8 +344,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             this.Cursor = Cursors.WaitCursor;
 
-            cVars.vbBackup();
-            cVars.vbGammaCorrection(x.vtbGamma());
+            document.vbBackup();
+            document.vbGammaCorrection(x.vtbGamma());
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -357,8 +357,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;
 
-        cVars.vbBackup();
-        cVars.vbSoftSharpen();
+        document.vbBackup();
+        document.vbSoftSharpen();
         Invalidate();
 
         this.Cursor = Cursors.Default;
@@ -368,8 +368,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;
 
-        cVars.vbBackup();
-        cVars.vbGreyscaleImage();
+        document.vbBackup();
+        document.vbGreyscaleImage();
         Invalidate();
 
         this.Cursor = Cursors.Default;
@@ -378,19 +378,19 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void mmNewSize_Click(object sender, System.EventArgs e)
     {
         ResizeDialog x = new ResizeDialog();
-        x.vtbWidth(cVars.BWG.Width);
-        x.vtbHeight(cVars.BWG.Height);
+        x.vtbWidth(document.Picture.Width);
+        x.vtbHeight(document.Picture.Height);
 
         if (DialogResult.OK == x.ShowDialog())
         {
             this.Cursor = Cursors.WaitCursor;
 
-            cVars.vbBackup();
+            document.vbBackup();
             // Resize changes the bitmap size, so the scroll extent is refreshed here. Plain
             // filters only repaint.
-            cVars.vbNewSize(x.vtbWidth(), x.vtbHeight());
+            document.vbNewSize(x.vtbWidth(), x.vtbHeight());
 
-            this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+            this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -403,48 +403,48 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // Rotate and flip take no backup, so reload after one of them returns to the state before
         // the last backed-up edit.
-        cVars.vbRotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+        document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
 
         this.AutoScroll = true;
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
     private void mmRotateFlipY180_Click(object sender, System.EventArgs e)
     {
-        cVars.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
+        document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
         
         this.AutoScroll = true;
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
     private void mmRotateFlipY270_Click(object sender, System.EventArgs e)
     {
-        cVars.vbRotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
+        document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
 
         this.AutoScroll = true;
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
     private void mmFlipNone_Click(object sender, System.EventArgs e)
     {
         // The item named FlipNone performs a horizontal flip.
-        cVars.vbRotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
+        document.vbRotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
 
         this.AutoScroll = true;
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
     private void mmFlipX_Click(object sender, System.EventArgs e)
     {
         // Rotate180FlipX is the same as a vertical flip.
-        cVars.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
+        document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
 
         this.AutoScroll = true;
-        this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+        this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
         Invalidate();
     }
 
@@ -453,17 +453,17 @@ public sealed class MainForm : System.Windows.Forms.Form
         CropDialog x = new CropDialog();
         x.vtbRegionSourceX(0);
         x.vtbRegionSourceY(0);
-        x.vtbRegionWidth(cVars.BWG.Width);
-        x.vtbRegionHeight(cVars.BWG.Height);
+        x.vtbRegionWidth(document.Picture.Width);
+        x.vtbRegionHeight(document.Picture.Height);
 
         if (DialogResult.OK == x.ShowDialog())
         {
             this.Cursor = Cursors.WaitCursor;
 
-            cVars.vbBackup();
+            document.vbBackup();
             // Marking first draws the region as a preview on the backed-up image. The real crop
             // happens only after confirmation.
-            cVars.vbMarkRegion(x.vtbRegionSourceX(), x.vtbRegionSourceY(),
+            document.vbMarkRegion(x.vtbRegionSourceX(), x.vtbRegionSourceY(),
                                                   x.vtbRegionWidth(), x.vtbRegionHeight());
             Invalidate();
 
@@ -473,18 +473,18 @@ public sealed class MainForm : System.Windows.Forms.Form
 
                 if (result1 == DialogResult.OK)
                 {
-                    cVars.vbChooseRegion(x.vtbRegionSourceX(), x.vtbRegionSourceY(),
+                    document.vbChooseRegion(x.vtbRegionSourceX(), x.vtbRegionSourceY(),
                                               x.vtbRegionWidth(), x.vtbRegionHeight());
                 }
                 else
                 {
                     // Declining restores the backup taken before marking, which removes the
                     // preview.
-                    cVars.vbRestore();
+                    document.vbRestore();
                 }
 
             // Repaints after either branch, with the scroll extent of the kept or restored picture.
-            this.AutoScrollMinSize = new Size(Convert.ToInt32(cVars.BWG.Width * Zoom), Convert.ToInt32(cVars.BWG.Height * Zoom));
+            this.AutoScrollMinSize = new Size(Convert.ToInt32(document.Picture.Width * Zoom), Convert.ToInt32(document.Picture.Height * Zoom));
             Invalidate();
             this.Cursor = Cursors.Default;
         }
@@ -501,8 +501,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             // The dialog seeds only the first and second values. The rest keep their designer
             // defaults.
-            cVars.vbBackup();
-            cVars.vbSetColors(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(),
+            document.vbBackup();
+            document.vbSetColors(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(),
                               x.GetFourthValue(), x.GetFifthValue(), x.GetSixthValue(), x.GetSeventhValue());
 
             Invalidate();
@@ -517,10 +517,10 @@ public sealed class MainForm : System.Windows.Forms.Form
         x.vtbWidth(0);
         if (DialogResult.OK == x.ShowDialog())
         {
-            cVars.vbBackup();
+            document.vbBackup();
             // Width and depth are passed as entered. A zero from the seed reaches vbImportFilter
             // unchanged if the user leaves it.
-            cVars.vbImportFilter(x.vtbFileName(), x.vtbWidth(), x.vtbDepth());
+            document.vbImportFilter(x.vtbFileName(), x.vtbWidth(), x.vtbDepth());
             Invalidate();
         }
         x.Dispose();
@@ -534,9 +534,9 @@ public sealed class MainForm : System.Windows.Forms.Form
 
         if (DialogResult.OK == x.ShowDialog())
         {
-            cVars.vbBackup();
+            document.vbBackup();
             // The colour picker feeds vbOther.
-            cVars.vbOther(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(), x.GetFourthValue(), x.GetColorName());
+            document.vbOther(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(), x.GetFourthValue(), x.GetColorName());
 
             Invalidate();
         }

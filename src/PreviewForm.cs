@@ -12,7 +12,7 @@ public sealed class PreviewForm : System.Windows.Forms.Form
     public PreviewForm(ImageDocument document)
     {
         InitializeComponent();
-        System.Drawing.Bitmap image = document.BWG;
+        System.Drawing.Bitmap image = document.Picture;
         pbImage.Image = image;
         lbInfo.Text = image.Width + " x " + image.Height + " pixels, " + image.PixelFormat + ", "
                       + image.HorizontalResolution + " x " + image.VerticalResolution + " dpi";

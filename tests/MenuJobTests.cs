@@ -18,9 +18,9 @@ public class MenuJobTests
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
-    static ImageDocument Doc(MainForm form) { return Field<ImageDocument>(form, "cVars"); }
+    static ImageDocument Doc(MainForm form) { return Field<ImageDocument>(form, "document"); }
     static void Click(MainForm form, string item) { Field<MenuItem>(form, item).PerformClick(); }
-    static Color At(MainForm form, int x, int y) { return Doc(form).BWG.GetPixel(x, y); }
+    static Color At(MainForm form, int x, int y) { return Doc(form).Picture.GetPixel(x, y); }
 
     static MainForm Open(int width, int height, Color fill, params Tuple<int, int, Color>[] pixels)
     {
@@ -28,7 +28,7 @@ public class MenuJobTests
         using (Graphics g = Graphics.FromImage(picture)) g.Clear(fill);
         foreach (Tuple<int, int, Color> p in pixels) picture.SetPixel(p.Item1, p.Item2, p.Item3);
         MainForm form = new MainForm();
-        Doc(form).BWG = picture;
+        Doc(form).Picture = picture;
         return form;
     }
 
@@ -92,7 +92,7 @@ public class MenuJobTests
         Click(form, "mmRotateFlipY90");
         Click(form, "mmBrightness");
         Click(form, "mmOriginalSize");
-        Assert.Equal(new Size(4, 2), Doc(form).BWG.Size);
+        Assert.Equal(new Size(4, 2), Doc(form).Picture.Size);
         AssertRgb(255, 0, 0, At(form, 3, 1));
         Assert.Equal(new Size(4, 2), form.AutoScrollMinSize);
     }
@@ -104,7 +104,7 @@ public class MenuJobTests
         Field<MenuItem>(form, "mmImageInfo").Enabled = true; // as OpenFile does
         Click(form, "mmImageInfo");
         PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last();
-        Assert.Same(Doc(form).BWG, preview.Controls.OfType<PictureBox>().Single().Image);
+        Assert.Same(Doc(form).Picture, preview.Controls.OfType<PictureBox>().Single().Image);
         Assert.StartsWith("8 x 6 pixels", preview.Controls.OfType<Label>().Single().Text);
         preview.Close();
     }
@@ -206,7 +206,7 @@ public class MenuJobTests
         palette.Entries[0] = Color.FromArgb(100, 50, 0);
         picture.Palette = palette;
         MainForm form = new MainForm();
-        Doc(form).BWG = picture;
+        Doc(form).Picture = picture;
         Click(form, "mmBrightness");
         AssertRgb(120, 70, 20, At(form, 1, 1));
     }
@@ -217,7 +217,7 @@ public class MenuJobTests
         MainForm form = Open(8, 4, Color.Red);
         Doc(form).vbBackup();
         Doc(form).vbNewSize(4, 2);
-        Assert.Equal(new Size(4, 2), Doc(form).BWG.Size);
+        Assert.Equal(new Size(4, 2), Doc(form).Picture.Size);
         AssertRgb(255, 0, 0, At(form, 1, 1));
     }
 
@@ -250,7 +250,7 @@ public class MenuJobTests
             AssertRgb(255, 255, 255, At(form, 2, 3));
             if (keep) Doc(form).vbChooseRegion(1, 1, 3, 2);
             else Doc(form).vbRestore();
-            Assert.Equal(keep ? new Size(3, 2) : new Size(6, 6), Doc(form).BWG.Size);
+            Assert.Equal(keep ? new Size(3, 2) : new Size(6, 6), Doc(form).Picture.Size);
             AssertRgb(10, 20, 30, keep ? At(form, 0, 0) : At(form, 1, 1));
             AssertRgb(255, 255, 255, keep ? At(form, 2, 1) : At(form, 3, 2));
         }
