@@ -20,7 +20,7 @@ public sealed class ColorPickerForm : System.Windows.Forms.Form
 
     /// <summary>
     /// The caller seeds x and y; width and height keep their designer defaults. After OK all of
-    /// them, the choice and the colour name go to vbOther.
+    /// them, the choice and the colour name go to vbColorPicker.
     /// </summary>
     public ColorPickerForm()
     {

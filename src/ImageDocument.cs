@@ -187,7 +187,7 @@ public class ImageDocument
         }
     }
 
-    public void vbOther(bool fill, int x, int y, int width, int height, string colorName)
+    public void vbColorPicker(bool fill, int x, int y, int width, int height, string colorName)
     {
         Color color = Color.FromName(colorName);
         Draw(g =>

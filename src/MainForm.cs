@@ -23,7 +23,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.MenuItem mmFile;
     private System.Windows.Forms.MenuItem mmOpen;
     private System.Windows.Forms.MenuItem mmSave;
-    private System.Windows.Forms.MenuItem menuItem3;
+    private System.Windows.Forms.MenuItem mmFileSeparator;
     private System.Windows.Forms.MenuItem mmExit;
     private System.Windows.Forms.MenuItem mmView;
     private System.Windows.Forms.MenuItem mmReloadImage;
@@ -52,12 +52,12 @@ public sealed class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.MenuItem mmImage;
     private System.Windows.Forms.MenuItem mmNewSize;
     private System.Windows.Forms.MenuItem mmRotateFlip;
-    private System.Windows.Forms.MenuItem mmRotateFlipY90;
-    private System.Windows.Forms.MenuItem mmRotateFlipY180;
-    private System.Windows.Forms.MenuItem mmRotateFlipY270;
+    private System.Windows.Forms.MenuItem mmRotate90;
+    private System.Windows.Forms.MenuItem mmRotate180;
+    private System.Windows.Forms.MenuItem mmRotate270;
     private System.Windows.Forms.MenuItem mmRotateFlipSeparator;
-    private System.Windows.Forms.MenuItem mmFlipNone;
-    private System.Windows.Forms.MenuItem mmFlipX;
+    private System.Windows.Forms.MenuItem mmFlipHorizontal;
+    private System.Windows.Forms.MenuItem mmFlipVertical;
     private System.Windows.Forms.MenuItem mmChooseRegion;
     private System.Windows.Forms.MenuItem mmOther;
     private System.Windows.Forms.MenuItem mmSetColors;
@@ -399,7 +399,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         x.Dispose();
     }
 
-    private void mmRotateFlipY90_Click(object sender, System.EventArgs e)
+    private void mmRotate90_Click(object sender, System.EventArgs e)
     {
         // Rotate and flip take no backup, so reload after one of them returns to the state before
         // the last backed-up edit.
@@ -410,7 +410,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         Invalidate();
     }
 
-    private void mmRotateFlipY180_Click(object sender, System.EventArgs e)
+    private void mmRotate180_Click(object sender, System.EventArgs e)
     {
         document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
         
@@ -419,7 +419,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         Invalidate();
     }
 
-    private void mmRotateFlipY270_Click(object sender, System.EventArgs e)
+    private void mmRotate270_Click(object sender, System.EventArgs e)
     {
         document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
 
@@ -428,9 +428,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         Invalidate();
     }
 
-    private void mmFlipNone_Click(object sender, System.EventArgs e)
+    private void mmFlipHorizontal_Click(object sender, System.EventArgs e)
     {
-        // The item named FlipNone performs a horizontal flip.
         document.vbRotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
 
         this.AutoScroll = true;
@@ -438,7 +437,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         Invalidate();
     }
 
-    private void mmFlipX_Click(object sender, System.EventArgs e)
+    private void mmFlipVertical_Click(object sender, System.EventArgs e)
     {
         // Rotate180FlipX is the same as a vertical flip.
         document.vbRotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
@@ -510,7 +509,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         x.Dispose();
     }
 
-    private void mmFilter_Click(object sender, System.EventArgs e)
+    private void mmImportFilter_Click(object sender, System.EventArgs e)
     {
         FileOptionsDialog x = new FileOptionsDialog();
         x.vtbDepth(0);
@@ -526,7 +525,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         x.Dispose();
     }
 
-    private void mmOther_Click(object sender, System.EventArgs e)
+    private void mmColorPicker_Click(object sender, System.EventArgs e)
     {
         ColorPickerForm x = new ColorPickerForm();
         x.SetSecondValue(0);
@@ -535,8 +534,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         if (DialogResult.OK == x.ShowDialog())
         {
             document.vbBackup();
-            // The colour picker feeds vbOther.
-            document.vbOther(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(), x.GetFourthValue(), x.GetColorName());
+            document.vbColorPicker(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(), x.GetFourthValue(), x.GetColorName());
 
             Invalidate();
         }
@@ -563,7 +561,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmFile = new System.Windows.Forms.MenuItem();
         this.mmOpen = new System.Windows.Forms.MenuItem();
         this.mmSave = new System.Windows.Forms.MenuItem();
-        this.menuItem3 = new System.Windows.Forms.MenuItem();
+        this.mmFileSeparator = new System.Windows.Forms.MenuItem();
         this.mmExit = new System.Windows.Forms.MenuItem();
         this.mmView = new System.Windows.Forms.MenuItem();
         this.mmReloadImage = new System.Windows.Forms.MenuItem();
@@ -592,12 +590,12 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmImage = new System.Windows.Forms.MenuItem();
         this.mmNewSize = new System.Windows.Forms.MenuItem();
         this.mmRotateFlip = new System.Windows.Forms.MenuItem();
-        this.mmRotateFlipY90 = new System.Windows.Forms.MenuItem();
-        this.mmRotateFlipY180 = new System.Windows.Forms.MenuItem();
-        this.mmRotateFlipY270 = new System.Windows.Forms.MenuItem();
+        this.mmRotate90 = new System.Windows.Forms.MenuItem();
+        this.mmRotate180 = new System.Windows.Forms.MenuItem();
+        this.mmRotate270 = new System.Windows.Forms.MenuItem();
         this.mmRotateFlipSeparator = new System.Windows.Forms.MenuItem();
-        this.mmFlipNone = new System.Windows.Forms.MenuItem();
-        this.mmFlipX = new System.Windows.Forms.MenuItem();
+        this.mmFlipHorizontal = new System.Windows.Forms.MenuItem();
+        this.mmFlipVertical = new System.Windows.Forms.MenuItem();
         this.mmChooseRegion = new System.Windows.Forms.MenuItem();
         this.mmOther = new System.Windows.Forms.MenuItem();
         this.mmSetColors = new System.Windows.Forms.MenuItem();
@@ -617,7 +615,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mmOpen,
             this.mmSave,
-            this.menuItem3,
+            this.mmFileSeparator,
             this.mmExit});
         this.mmFile.Text = EmbeddedTextLoader.GetString(245491973);
 
@@ -631,8 +629,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.mmSave.Text = EmbeddedTextLoader.GetString(245492013);
         this.mmSave.Click += new System.EventHandler(this.SaveFile);
 
-        this.menuItem3.Index = 2;
-        this.menuItem3.Text = EmbeddedTextLoader.GetString(245492024);
+        this.mmFileSeparator.Index = 2;
+        this.mmFileSeparator.Text = EmbeddedTextLoader.GetString(245492024);
 
         this.mmExit.Index = 3;
         this.mmExit.Text = EmbeddedTextLoader.GetString(245492016);
@@ -771,36 +769,36 @@ public sealed class MainForm : System.Windows.Forms.Form
 
         this.mmRotateFlip.Index = 1;
         this.mmRotateFlip.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.mmRotateFlipY90,
-            this.mmRotateFlipY180,
-            this.mmRotateFlipY270,
+            this.mmRotate90,
+            this.mmRotate180,
+            this.mmRotate270,
             this.mmRotateFlipSeparator,
-            this.mmFlipNone,
-            this.mmFlipX});
+            this.mmFlipHorizontal,
+            this.mmFlipVertical});
         this.mmRotateFlip.Text = EmbeddedTextLoader.GetString(245491629);
 
-        this.mmRotateFlipY90.Index = 0;
-        this.mmRotateFlipY90.Text = EmbeddedTextLoader.GetString(245491635);
-        this.mmRotateFlipY90.Click += new System.EventHandler(this.mmRotateFlipY90_Click);
+        this.mmRotate90.Index = 0;
+        this.mmRotate90.Text = EmbeddedTextLoader.GetString(245491635);
+        this.mmRotate90.Click += new System.EventHandler(this.mmRotate90_Click);
 
-        this.mmRotateFlipY180.Index = 1;
-        this.mmRotateFlipY180.Text = EmbeddedTextLoader.GetString(245491650);
-        this.mmRotateFlipY180.Click += new System.EventHandler(this.mmRotateFlipY180_Click);
+        this.mmRotate180.Index = 1;
+        this.mmRotate180.Text = EmbeddedTextLoader.GetString(245491650);
+        this.mmRotate180.Click += new System.EventHandler(this.mmRotate180_Click);
 
-        this.mmRotateFlipY270.Index = 2;
-        this.mmRotateFlipY270.Text = EmbeddedTextLoader.GetString(245491668);
-        this.mmRotateFlipY270.Click += new System.EventHandler(this.mmRotateFlipY270_Click);
+        this.mmRotate270.Index = 2;
+        this.mmRotate270.Text = EmbeddedTextLoader.GetString(245491668);
+        this.mmRotate270.Click += new System.EventHandler(this.mmRotate270_Click);
 
         this.mmRotateFlipSeparator.Index = 3;
         this.mmRotateFlipSeparator.Text = EmbeddedTextLoader.GetString(245492024);
 
-        this.mmFlipNone.Index = 4;
-        this.mmFlipNone.Text = EmbeddedTextLoader.GetString(245491686);
-        this.mmFlipNone.Click += new System.EventHandler(this.mmFlipNone_Click);
+        this.mmFlipHorizontal.Index = 4;
+        this.mmFlipHorizontal.Text = EmbeddedTextLoader.GetString(245491686);
+        this.mmFlipHorizontal.Click += new System.EventHandler(this.mmFlipHorizontal_Click);
 
-        this.mmFlipX.Index = 5;
-        this.mmFlipX.Text = EmbeddedTextLoader.GetString(245491471);
-        this.mmFlipX.Click += new System.EventHandler(this.mmFlipX_Click);
+        this.mmFlipVertical.Index = 5;
+        this.mmFlipVertical.Text = EmbeddedTextLoader.GetString(245491471);
+        this.mmFlipVertical.Click += new System.EventHandler(this.mmFlipVertical_Click);
 
         this.mmChooseRegion.Index = 2;
         this.mmChooseRegion.Text = EmbeddedTextLoader.GetString(245491474);
@@ -819,11 +817,11 @@ public sealed class MainForm : System.Windows.Forms.Form
 
         this.mmImportFilter.Index = 1;
         this.mmImportFilter.Text = EmbeddedTextLoader.GetString(245491584);
-        this.mmImportFilter.Click += new System.EventHandler(this.mmFilter_Click);
+        this.mmImportFilter.Click += new System.EventHandler(this.mmImportFilter_Click);
 
         this.mmColorPicker.Index = 2;
         this.mmColorPicker.Text = EmbeddedTextLoader.GetString(245491528);
-        this.mmColorPicker.Click += new System.EventHandler(this.mmOther_Click);
+        this.mmColorPicker.Click += new System.EventHandler(this.mmColorPicker_Click);
 
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
         this.BackColor = System.Drawing.SystemColors.AppWorkspace;

@@ -89,7 +89,7 @@ public class MenuJobTests
     public void Original_size_brings_back_the_opened_picture()
     {
         MainForm form = Open(4, 2, Color.Red);
-        Click(form, "mmRotateFlipY90");
+        Click(form, "mmRotate90");
         Click(form, "mmBrightness");
         Click(form, "mmOriginalSize");
         Assert.Equal(new Size(4, 2), Doc(form).Picture.Size);
@@ -225,7 +225,7 @@ public class MenuJobTests
     public void Rotate_and_flip_items_turn_the_picture_as_named()
     {
         // A B / C D, as red, green, blue and yellow; then the top row each item leaves.
-        string[] items = { "mmRotateFlipY90", "mmRotateFlipY180", "mmRotateFlipY270", "mmFlipNone", "mmFlipX" };
+        string[] items = { "mmRotate90", "mmRotate180", "mmRotate270", "mmFlipHorizontal", "mmFlipVertical" };
         Color[][] tops = {
             new[] { Color.Blue, Color.Red }, new[] { Color.Yellow, Color.Blue }, new[] { Color.Lime, Color.Yellow },
             new[] { Color.Lime, Color.Red }, new[] { Color.Blue, Color.Yellow } };
@@ -297,13 +297,13 @@ public class MenuJobTests
     {
         MainForm form = Open(8, 8, Color.White);
         Doc(form).vbBackup();
-        Doc(form).vbOther(true, 1, 1, 4, 3, "Red");
+        Doc(form).vbColorPicker(true, 1, 1, 4, 3, "Red");
         AssertRgb(255, 0, 0, At(form, 2, 2));
         AssertRgb(255, 0, 0, At(form, 4, 3));
         AssertRgb(255, 255, 255, At(form, 5, 1));
 
         form = Open(8, 8, Color.White);
-        Doc(form).vbOther(false, 1, 1, 4, 3, "Red");
+        Doc(form).vbColorPicker(false, 1, 1, 4, 3, "Red");
         AssertRgb(255, 0, 0, At(form, 1, 1));
         AssertRgb(255, 0, 0, At(form, 4, 3));
         AssertRgb(255, 255, 255, At(form, 2, 2));
