@@ -11,7 +11,7 @@ partial class AdjustmentDialog
         this.label6 = new System.Windows.Forms.Label();
         this.label7 = new System.Windows.Forms.Label();
         this.label8 = new System.Windows.Forms.Label();
-        this.lblColor1 = new System.Windows.Forms.Label();
+        this.lbColor1 = new System.Windows.Forms.Label();
         this.cbColorFilling1R = new System.Windows.Forms.ComboBox();
         this.cbColorFilling1G = new System.Windows.Forms.ComboBox();
         this.cbColorFilling1B = new System.Windows.Forms.ComboBox();
@@ -42,8 +42,8 @@ partial class AdjustmentDialog
         this.label8.AutoSize = true;
         this.label8.Location = new System.Drawing.Point(240, 102);
         this.label8.Text = "Blue";
-        this.lblColor1.Location = new System.Drawing.Point(12, 127);
-        this.lblColor1.Text = "First colour";
+        this.lbColor1.Location = new System.Drawing.Point(12, 127);
+        this.lbColor1.Text = "First colour";
         this.cbColorFilling1R.Location = new System.Drawing.Point(120, 125);
         this.cbColorFilling1R.Text = "255";
         this.cbColorFilling1G.Location = new System.Drawing.Point(180, 125);
@@ -73,7 +73,7 @@ partial class AdjustmentDialog
         this.ClientSize = new System.Drawing.Size(310, 255);
         this.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label3, this.label4, this.label5, this.tbSourceWidth, this.tbSourceHeight, this.tbDirection,
-            this.label6, this.label7, this.label8, this.lblColor1, this.cbColorFilling1R, this.cbColorFilling1G,
+            this.label6, this.label7, this.label8, this.lbColor1, this.cbColorFilling1R, this.cbColorFilling1G,
             this.cbColorFilling1B, this.lbColor2, this.cbColor2G, this.cbColor2B, this.chbTransparent,
             this.btOK, this.btCancel});
         this.Text = "Set colors";

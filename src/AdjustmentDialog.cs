@@ -4,7 +4,7 @@ using System.Windows.Forms;
 public sealed partial class AdjustmentDialog : System.Windows.Forms.Form
 {
     private System.Windows.Forms.Label lbColor2;
-    private System.Windows.Forms.Label lblColor1;
+    private System.Windows.Forms.Label lbColor1;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label4;
     private System.Windows.Forms.Button btOK;
@@ -29,7 +29,7 @@ public sealed partial class AdjustmentDialog : System.Windows.Forms.Form
 
     /// <summary>
     /// This dialog is built with its OK and Cancel results already wired. The caller presets the
-    /// first and second values before ShowDialog and reads all seven values plus the choice only
+    /// width and height before ShowDialog and reads all seven values plus the transparency only
     /// after OK.
     /// </summary>
     public AdjustmentDialog()
@@ -44,17 +44,17 @@ public sealed partial class AdjustmentDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
-    public void SetFirstValue(int value) { tbSourceWidth.Text = value.ToString(); }
-    public int GetFirstValue() { return int.Parse(tbSourceWidth.Text); }
-    public void SetSecondValue(int value) { tbSourceHeight.Text = value.ToString(); }
-    public int GetSecondValue() { return int.Parse(tbSourceHeight.Text); }
-    public int GetThirdValue() { return int.Parse(tbDirection.Text); }
-    public int GetFourthValue() { return int.Parse(cbColorFilling1R.Text); }
-    public int GetFifthValue() { return int.Parse(cbColorFilling1G.Text); }
-    public int GetSixthValue() { return int.Parse(cbColorFilling1B.Text); }
+    public void SetWidth(int value) { tbSourceWidth.Text = value.ToString(); }
+    public int GetWidth() { return int.Parse(tbSourceWidth.Text); }
+    public void SetHeight(int value) { tbSourceHeight.Text = value.ToString(); }
+    public int GetHeight() { return int.Parse(tbSourceHeight.Text); }
+    public int GetDirection() { return int.Parse(tbDirection.Text); }
+    public int GetRed() { return int.Parse(cbColorFilling1R.Text); }
+    public int GetGreen() { return int.Parse(cbColorFilling1G.Text); }
+    public int GetBlue() { return int.Parse(cbColorFilling1B.Text); }
     /// <summary>The second colour as one RGB number; it has no red box, so its red is 0.</summary>
-    public int GetSeventhValue() { return int.Parse(cbColor2G.Text) << 8 | int.Parse(cbColor2B.Text); }
-    public bool GetChoice() { return chbTransparent.Checked; }
+    public int GetSecondColor() { return int.Parse(cbColor2G.Text) << 8 | int.Parse(cbColor2B.Text); }
+    public bool GetTransparent() { return chbTransparent.Checked; }
 
     /// <summary>
     /// Clean up any resources being used.

@@ -20,7 +20,7 @@ public sealed class ColorPickerForm : System.Windows.Forms.Form
 
     /// <summary>
     /// The caller seeds x and y; width and height keep their designer defaults. After OK all of
-    /// them, the choice and the colour name go to vbColorPicker.
+    /// them, the fill choice and the colour name go to vbColorPicker.
     /// </summary>
     public ColorPickerForm()
     {
@@ -29,13 +29,13 @@ public sealed class ColorPickerForm : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
-    public void SetFirstValue(int value) { tbX.Text = value.ToString(); }
-    public int GetFirstValue() { return int.Parse(tbX.Text); }
-    public void SetSecondValue(int value) { tbY.Text = value.ToString(); }
-    public int GetSecondValue() { return int.Parse(tbY.Text); }
-    public int GetThirdValue() { return int.Parse(tbWidth.Text); }
-    public int GetFourthValue() { return int.Parse(tbHeight.Text); }
-    public bool GetChoice() { return chbFilled.Checked; }
+    public void SetX(int value) { tbX.Text = value.ToString(); }
+    public int GetX() { return int.Parse(tbX.Text); }
+    public void SetY(int value) { tbY.Text = value.ToString(); }
+    public int GetY() { return int.Parse(tbY.Text); }
+    public int GetWidth() { return int.Parse(tbWidth.Text); }
+    public int GetHeight() { return int.Parse(tbHeight.Text); }
+    public bool GetFilled() { return chbFilled.Checked; }
     public string GetColorName() { return (string)cbColor.SelectedItem; }
 
     private void InitializeComponent()

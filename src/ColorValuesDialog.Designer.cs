@@ -6,9 +6,9 @@ partial class ColorValuesDialog
         this.label2 = new System.Windows.Forms.Label();
         this.label3 = new System.Windows.Forms.Label();
         this.label4 = new System.Windows.Forms.Label();
-        this.tbWidth = new System.Windows.Forms.TextBox();
-        this.tbStart = new System.Windows.Forms.TextBox();
-        this.tbEnd = new System.Windows.Forms.TextBox();
+        this.tbRed = new System.Windows.Forms.TextBox();
+        this.tbGreen = new System.Windows.Forms.TextBox();
+        this.tbBlue = new System.Windows.Forms.TextBox();
         this.btOK = new System.Windows.Forms.Button();
         this.btCancel = new System.Windows.Forms.Button();
 
@@ -21,9 +21,9 @@ partial class ColorValuesDialog
         this.label3.Text = "Green";
         this.label4.Location = new System.Drawing.Point(12, 102);
         this.label4.Text = "Blue";
-        this.tbWidth.Location = new System.Drawing.Point(120, 40);
-        this.tbStart.Location = new System.Drawing.Point(120, 70);
-        this.tbEnd.Location = new System.Drawing.Point(120, 100);
+        this.tbRed.Location = new System.Drawing.Point(120, 40);
+        this.tbGreen.Location = new System.Drawing.Point(120, 70);
+        this.tbBlue.Location = new System.Drawing.Point(120, 100);
 
         this.btOK.Location = new System.Drawing.Point(40, 140);
         this.btOK.Text = "OK";
@@ -32,7 +32,7 @@ partial class ColorValuesDialog
 
         this.ClientSize = new System.Drawing.Size(240, 175);
         this.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.label1, this.label2, this.label3, this.label4, this.tbWidth, this.tbStart, this.tbEnd, this.btOK, this.btCancel});
+            this.label1, this.label2, this.label3, this.label4, this.tbRed, this.tbGreen, this.tbBlue, this.btOK, this.btCancel});
         this.Text = "Convolution";
     }
 }

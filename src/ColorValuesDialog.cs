@@ -7,9 +7,9 @@ public sealed partial class ColorValuesDialog : System.Windows.Forms.Form
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label4;
-    private System.Windows.Forms.TextBox tbWidth;
-    private System.Windows.Forms.TextBox tbStart;
-    private System.Windows.Forms.TextBox tbEnd;
+    private System.Windows.Forms.TextBox tbRed;
+    private System.Windows.Forms.TextBox tbGreen;
+    private System.Windows.Forms.TextBox tbBlue;
     private System.Windows.Forms.Button btOK;
     private System.Windows.Forms.Button btCancel;
     /// <summary>
@@ -33,12 +33,12 @@ public sealed partial class ColorValuesDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
-    public void echR(int value) { tbWidth.Text = value.ToString(); }
-    public int echR() { return int.Parse(tbWidth.Text); }
-    public void echG(int value) { tbStart.Text = value.ToString(); }
-    public int echG() { return int.Parse(tbStart.Text); }
-    public void echB(int value) { tbEnd.Text = value.ToString(); }
-    public int echB() { return int.Parse(tbEnd.Text); }
+    public void vtbRed(int value) { tbRed.Text = value.ToString(); }
+    public int vtbRed() { return int.Parse(tbRed.Text); }
+    public void vtbGreen(int value) { tbGreen.Text = value.ToString(); }
+    public int vtbGreen() { return int.Parse(tbGreen.Text); }
+    public void vtbBlue(int value) { tbBlue.Text = value.ToString(); }
+    public int vtbBlue() { return int.Parse(tbBlue.Text); }
 
     /// <summary>
     /// Clean up any resources being used.

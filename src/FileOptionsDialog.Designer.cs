@@ -3,7 +3,7 @@ partial class FileOptionsDialog
     private void InitializeComponent()
     {
         this.label1 = new System.Windows.Forms.Label();
-        this.textBox1 = new System.Windows.Forms.TextBox();
+        this.tbFileName = new System.Windows.Forms.TextBox();
         this.btFileFinder = new System.Windows.Forms.Button();
         this.lbWidth = new System.Windows.Forms.Label();
         this.tbWidth = new System.Windows.Forms.TextBox();
@@ -14,8 +14,8 @@ partial class FileOptionsDialog
 
         this.label1.Location = new System.Drawing.Point(12, 12);
         this.label1.Text = "File";
-        this.textBox1.Location = new System.Drawing.Point(120, 10);
-        this.textBox1.Size = new System.Drawing.Size(200, 20);
+        this.tbFileName.Location = new System.Drawing.Point(120, 10);
+        this.tbFileName.Size = new System.Drawing.Size(200, 20);
         this.btFileFinder.Location = new System.Drawing.Point(330, 8);
         this.btFileFinder.Size = new System.Drawing.Size(30, 23);
         this.btFileFinder.Text = "...";
@@ -34,7 +34,7 @@ partial class FileOptionsDialog
 
         this.ClientSize = new System.Drawing.Size(375, 145);
         this.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.label1, this.textBox1, this.btFileFinder, this.lbWidth, this.tbWidth, this.lbDepth, this.tbDepth,
+            this.label1, this.tbFileName, this.btFileFinder, this.lbWidth, this.tbWidth, this.lbDepth, this.tbDepth,
             this.btOK, this.btCancel});
         this.Text = "Import filter";
     }

@@ -5,7 +5,7 @@ public sealed partial class FileOptionsDialog : System.Windows.Forms.Form
 {
     private System.Windows.Forms.OpenFileDialog openFileDialog1;
     private System.ComponentModel.IContainer components = null;
-    private System.Windows.Forms.TextBox textBox1;
+    private System.Windows.Forms.TextBox tbFileName;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.Button btCancel;
     private System.Windows.Forms.Button btOK;
@@ -43,13 +43,13 @@ public sealed partial class FileOptionsDialog : System.Windows.Forms.Form
     public int vtbWidth() { return int.Parse(tbWidth.Text); }
     public void vtbDepth(int value) { tbDepth.Text = value.ToString(); }
     public int vtbDepth() { return int.Parse(tbDepth.Text); }
-    public string vtbFileName() { return textBox1.Text; }
+    public string vtbFileName() { return tbFileName.Text; }
 
     private void btFileFinder_Click(object sender, System.EventArgs e)
     {
         if (DialogResult.OK == openFileDialog1.ShowDialog())
         {
-            textBox1.Text = openFileDialog1.FileName;
+            tbFileName.Text = openFileDialog1.FileName;
         }
     }
 

@@ -298,9 +298,9 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void mmConvolution_Click(object sender, System.EventArgs e)
     {
         ColorValuesDialog x = new ColorValuesDialog();
-        x.echB(0);
-        x.echG(0);
-        x.echR(0);
+        x.vtbBlue(0);
+        x.vtbGreen(0);
+        x.vtbRed(0);
 
         if (DialogResult.OK == x.ShowDialog())
         {
@@ -309,7 +309,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             document.vbBackup();
             // Arguments go in R, G, B order, while the dialog was seeded B, G, R. The order makes
             // no difference because all three are zero.
-            document.vbConvolution(x.echR(), x.echG(), x.echB());
+            document.vbConvolution(x.vtbRed(), x.vtbGreen(), x.vtbBlue());
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -320,14 +320,14 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void mmEdgeDetector_Click(object sender, System.EventArgs e)
     {
         ValueDialog x = new ValueDialog();
-        x.evbDistance(0);
+        x.vtbDistance(0);
 
         if (DialogResult.OK == x.ShowDialog())
         {
             this.Cursor = Cursors.WaitCursor;
 
             document.vbBackup();
-            document.vbEdgeDetector(x.evbDistance());
+            document.vbEdgeDetector(x.vtbDistance());
             Invalidate();
 
             this.Cursor = Cursors.Default;
@@ -493,16 +493,16 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void mmSetColors_Click(object sender, System.EventArgs e)
     {
         AdjustmentDialog x = new AdjustmentDialog();
-        x.SetSecondValue(0);
-        x.SetFirstValue(0);
+        x.SetHeight(0);
+        x.SetWidth(0);
 
         if (DialogResult.OK == x.ShowDialog())
         {
-            // The dialog seeds only the first and second values. The rest keep their designer
+            // The dialog seeds only the width and height. The rest keep their designer
             // defaults.
             document.vbBackup();
-            document.vbSetColors(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(),
-                              x.GetFourthValue(), x.GetFifthValue(), x.GetSixthValue(), x.GetSeventhValue());
+            document.vbSetColors(x.GetTransparent(), x.GetWidth(), x.GetHeight(), x.GetDirection(),
+                              x.GetRed(), x.GetGreen(), x.GetBlue(), x.GetSecondColor());
 
             Invalidate();
         }
@@ -528,13 +528,13 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void mmColorPicker_Click(object sender, System.EventArgs e)
     {
         ColorPickerForm x = new ColorPickerForm();
-        x.SetSecondValue(0);
-        x.SetFirstValue(0);
+        x.SetY(0);
+        x.SetX(0);
 
         if (DialogResult.OK == x.ShowDialog())
         {
             document.vbBackup();
-            document.vbColorPicker(x.GetChoice(), x.GetFirstValue(), x.GetSecondValue(), x.GetThirdValue(), x.GetFourthValue(), x.GetColorName());
+            document.vbColorPicker(x.GetFilled(), x.GetX(), x.GetY(), x.GetWidth(), x.GetHeight(), x.GetColorName());
 
             Invalidate();
         }

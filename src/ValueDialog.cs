@@ -5,8 +5,8 @@ public sealed partial class ValueDialog : System.Windows.Forms.Form
 {
     private System.Windows.Forms.Button btCancel;
     private System.Windows.Forms.Button btOK;
-    private System.Windows.Forms.TextBox tbMaxiColors;
-    private System.Windows.Forms.Label lbMaxiColors;
+    private System.Windows.Forms.TextBox tbDistance;
+    private System.Windows.Forms.Label lbDistance;
     private System.Windows.Forms.Label lbName;
     /// <summary>
     /// Required designer variable.
@@ -29,8 +29,8 @@ public sealed partial class ValueDialog : System.Windows.Forms.Form
         btCancel.DialogResult = DialogResult.Cancel;
     }
 
-    public void evbDistance(int value) { tbMaxiColors.Text = value.ToString(); }
-    public int evbDistance() { return int.Parse(tbMaxiColors.Text); }
+    public void vtbDistance(int value) { tbDistance.Text = value.ToString(); }
+    public int vtbDistance() { return int.Parse(tbDistance.Text); }
 
 	/// <summary>
 	/// Clean up any resources being used.
