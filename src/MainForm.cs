@@ -466,11 +466,11 @@ public sealed class MainForm : System.Windows.Forms.Form
                                                   x.vtbRegionWidth(), x.vtbRegionHeight());
             Invalidate();
 
-            DialogResult result1 = MessageBox.Show("are you sure to keep these changes?",
+            DialogResult result = MessageBox.Show("are you sure to keep these changes?",
                                 "The Region is choosed", MessageBoxButtons.OKCancel,
                                 MessageBoxIcon.Question);
 
-                if (result1 == DialogResult.OK)
+                if (result == DialogResult.OK)
                 {
                     document.vbChooseRegion(x.vtbRegionSourceX(), x.vtbRegionSourceY(),
                                               x.vtbRegionWidth(), x.vtbRegionHeight());
